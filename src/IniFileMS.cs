@@ -30,13 +30,12 @@ public class IniFileMS
         StringBuilder temp = new StringBuilder(255);
         // The return value is the count of characters copied; only the buffer contents are
         // returned.
-        int i = GetPrivateProfileString(Section, Key, strDefault, temp, 255, path);
+        GetPrivateProfileString(Section, Key, strDefault, temp, 255, path);
         return temp.ToString();
     }
 
     public static int IniReadInt(string Section, string Key, int iDefault, string path)
     {
-        StringBuilder temp = new StringBuilder(255);
         // Windows reads the value as an integer and uses iDefault when the key or section is
         // missing.
         return GetPrivateProfileInt(Section, Key, iDefault, path);
